@@ -1,0 +1,7 @@
+namespace Workflow.Clients
+{
+    public class PollStatusResponse
+    {
+        public bool IsCompleted { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Workflow.EDA
+{
+    public enum EdaPublishStatus
+    {
+        Success,
+        Error,
+        Cancel
+    }
+}

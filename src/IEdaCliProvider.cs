@@ -1,0 +1,7 @@
+namespace Workflow.EDA
+{
+    public interface IEdaCliProvider
+    {
+        IEdaCli GetEdaCli();
+    }
+}
