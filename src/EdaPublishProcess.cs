@@ -138,9 +138,8 @@ namespace Workflow.EDA
 
         private async System.Threading.Tasks.Task WaitUntilExportIsFinished(string sessionId, EdaPublishData publishData)
         {
-            // Retries on thrown errors and on results still not completed. A failed poll whose
-            // Data is null would make the predicate itself throw.
-            var retryPolicy = Policy.Handle<Exception>().OrResult<EisResult<PollStatusResponse>>(result => !result.Data.IsCompleted);
+            // Retries on thrown errors, on failed polls and on results still not completed.
+            var retryPolicy = Policy.Handle<Exception>().OrResult<EisResult<PollStatusResponse>>(result => !result.Success || !result.Data.IsCompleted);
             // Delays grow linearly: 1 s, 3 s, 5 s, up to 49 s on the 25th retry, which totals
             // about 625 s before giving up.
             var sleepDurations = Backoff.LinearBackoff(TimeSpan.FromSeconds(1), 25, 2);
