@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
@@ -66,7 +65,7 @@ namespace Workflow.EDA.Tests
 
     public class PublishTests : IDisposable
     {
-        public static readonly string StubsDirectory = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs"));
+        private static readonly string StubsDirectory = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs"));
         private const string NewDesign = "<EDADesign xmlns=\"http://www.plmxml.org/Schemas/tceda\"><Item itemId=\"proj-1\"/></EDADesign>";
         private const string SavedDesign = "<EDADesign xmlns=\"http://www.plmxml.org/Schemas/tceda\"><Item itemId=\"proj-1\" UID=\"uid-1\"/></EDADesign>";
 
@@ -87,7 +86,7 @@ namespace Workflow.EDA.Tests
             Console.SetError(error);
         }
 
-        public static EdaPublishData Data(string items = "item-1,item-2")
+        private static EdaPublishData Data(string items = "item-1,item-2")
         {
             return EdaPublishData.BuildFromParameters(new ParametersHelper(new Dictionary<string, string>
             {
