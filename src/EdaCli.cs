@@ -45,8 +45,9 @@ namespace Workflow.EDA
         }
 
         /// <summary>
-        /// The process exit code is not checked; the result is taken only from the status file. If
-        /// the command writes no status file, deserialization throws.
+        /// The process exit code is not checked; the result is taken only from the status file. An
+        /// earlier command's status file is removed first, so if the command writes no status file,
+        /// deserialization throws.
         /// </summary>
         private T RunSaveCommand<T>(string command, SaveCommandArgs commandArgs) where T : EDAStatusBaseType
         {
@@ -55,6 +56,7 @@ namespace Workflow.EDA
             ValidateEdaApplicationIsDefined(commandArgs.Application);
             ValidateEdaDesignFileExists(commandArgs.EdaDesignFile);
 
+            File.Delete(commandArgs.StatusFile);
             var args = BuildCliArgs(command, commandArgs);
             using (var proc = StartEdaProcess(args))
             {

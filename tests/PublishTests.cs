@@ -135,6 +135,23 @@ namespace Workflow.EDA.Tests
         }
 
         [Fact]
+        public async Task SaveThatWritesNoStatusIsNotReadAsThePreSaveSuccess()
+        {
+            var tools = Directory.CreateTempSubdirectory().FullName;
+            File.Copy(Path.Combine(StubsDirectory, "altiumPCB_edadef.xml"), Path.Combine(tools, "altiumPCB_edadef.xml"));
+            File.WriteAllText(Path.Combine(tools, "edacli.bat"), $"#!/bin/sh\n[ \"$1\" = -save ] || exec \"{StubsDirectory}/edacli.bat\" \"$@\"\n");
+            File.SetUnixFileMode(Path.Combine(tools, "edacli.bat"), UnixFileMode.UserRead | UnixFileMode.UserExecute);
+            Environment.SetEnvironmentVariable("PATH", tools + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            servers.SaveXml = SavedDesign;
+
+            await Assert.ThrowsAsync<FileNotFoundException>(() => Publish());
+
+            Directory.Delete(tools, true);
+            Assert.Empty(servers.SavedResults);
+            Assert.Equal("ERROR", (string)Assert.Single(servers.Events)["EventStatus"]);
+        }
+
+        [Fact]
         public async Task PublishWithNoItemsReportsInitialise()
         {
             await Publish(items: "");
