@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using Workflow.EDA.Xml;
 using Workflow.Log;
-using EDAStatusBaseType = Workflow.EDA.Xml.EDAStatusBaseType;
 
 namespace Workflow.EDA
 {

@@ -1,5 +1,4 @@
-using Workflow.Eda.Xml;
-using EDAStatusBaseType = Workflow.EDA.Xml.EDAStatusBaseType;
+using Workflow.EDA.Xml;
 
 namespace Workflow.EDA
 {

@@ -3,7 +3,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
-namespace Workflow.Eda.Xml {
+namespace Workflow.EDA.Xml {
     
     
     /// <remarks/>
