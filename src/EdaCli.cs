@@ -23,7 +23,7 @@ namespace Workflow.EDA
             this.edaCliExecutableName = edaCliExecutableName;
         }
 
-        public Xml.EDAPreSaveAsStatusType PreSaveSaveAs2(SaveCommandArgs commandArgs)
+        public Xml.EDAPreSaveAsStatusType PreSaveAs2(SaveCommandArgs commandArgs)
         {
             return RunSaveCommand<Xml.EDAPreSaveAsStatusType>("preSaveAs2", commandArgs);
         }

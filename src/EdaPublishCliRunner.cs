@@ -49,7 +49,7 @@ namespace Workflow.EDA
                     case EdaCommandToCall.Save:
                         return edaCli.PreSave(args);
                     case EdaCommandToCall.SaveAs:
-                        return edaCli.PreSaveSaveAs2(args);
+                        return edaCli.PreSaveAs2(args);
                     default:
                         goto case EdaCommandToCall.Save;
                 }

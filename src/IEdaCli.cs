@@ -5,7 +5,7 @@ namespace Workflow.EDA
     /// </summary>
     public interface IEdaCli
     {
-        Xml.EDAPreSaveAsStatusType PreSaveSaveAs2(EdaCli.SaveCommandArgs commandArgs);
+        Xml.EDAPreSaveAsStatusType PreSaveAs2(EdaCli.SaveCommandArgs commandArgs);
 
         Xml.EDASaveAsStatusType SaveAs2(EdaCli.SaveCommandArgs commandArgs);
 

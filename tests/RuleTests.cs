@@ -26,7 +26,7 @@ namespace Workflow.EDA.Tests
             public int Saves;
 
             public IEdaCli GetEdaCli() => this;
-            public EDAPreSaveAsStatusType PreSaveSaveAs2(EdaCli.SaveCommandArgs commandArgs) => new EDAPreSaveAsStatusType { status = Status };
+            public EDAPreSaveAsStatusType PreSaveAs2(EdaCli.SaveCommandArgs commandArgs) => new EDAPreSaveAsStatusType { status = Status };
             public EDASaveAsStatusType SaveAs2(EdaCli.SaveCommandArgs commandArgs) { Saves++; return new EDASaveAsStatusType { status = "Success" }; }
             public EDAPreSaveStatusType PreSave(EdaCli.SaveCommandArgs commandArgs) => throw new NotSupportedException();
             public EDASaveStatusType Save(EdaCli.SaveCommandArgs commandArgs) => throw new NotSupportedException();
