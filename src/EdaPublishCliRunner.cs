@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using Workflow.EDA.Xml;
 
 namespace Workflow.EDA
@@ -17,10 +19,10 @@ namespace Workflow.EDA
         /// external process. The message is set from the save file even when the status is Error or
         /// Cancel. It is built after the run, so it reads the file as the CLI left it.
         /// </summary>
-        public async System.Threading.Tasks.Task<EdaPublishResult> RunEda(string saveFile, string statusFile)
+        public async Task<EdaPublishResult> RunEda(string saveFile, string statusFile)
         {
             var result =
-                await System.Threading.Tasks.Task.Run(
+                await Task.Run(
                     () => RunEdaInternal(saveFile, statusFile));
 
             result.Message = BuildPublishCompletedMessage(saveFile);
@@ -42,7 +44,7 @@ namespace Workflow.EDA
             // The command pair is chosen once from the design UID: an empty UID uses
             // preSaveAs2/saveAs2, and a present UID uses preSave/save. Pre-save and save must
             // always come from the same pair.
-            System.Func<EdaCli.SaveCommandArgs, EDAStatusBaseType> RunCommandPreSave = (args) =>
+            Func<EdaCli.SaveCommandArgs, EDAStatusBaseType> RunCommandPreSave = (args) =>
             {
                 switch (commandToCall)
                 {
@@ -54,7 +56,7 @@ namespace Workflow.EDA
                         goto case EdaCommandToCall.Save;
                 }
             };
-            System.Func<EdaCli.SaveCommandArgs, EDAStatusBaseType> RunCommandSave = (args) =>
+            Func<EdaCli.SaveCommandArgs, EDAStatusBaseType> RunCommandSave = (args) =>
             {
                 switch (commandToCall)
                 {
@@ -125,9 +127,7 @@ namespace Workflow.EDA
         {
             var importResult = Util.DeserializeXmlFile<EDADesignType>(saveFile);
 
-            var message = "PLM project structure elements:\n" + importResult.Item.itemId;
-
-            return message;
+            return "PLM project structure elements:\n" + importResult.Item.itemId;
         }
 
         private enum EdaCommandToCall

@@ -43,7 +43,7 @@ namespace Workflow.EDA
         /// the run. Other exceptions send an Error event and are rethrown. A failure of the
         /// notification itself is only rethrown.
         /// </summary>
-        public async System.Threading.Tasks.Task<EdaPublishResult> Publish(string sessionId, string userId, EdaPublishData publishData)
+        public async Task<EdaPublishResult> Publish(string sessionId, string userId, EdaPublishData publishData)
         {
             try
             {
@@ -73,7 +73,7 @@ namespace Workflow.EDA
         /// finished, and the CLI reads save.xml from the unzipped project. Results are uploaded
         /// only when the CLI reports Success.
         /// </summary>
-        private async System.Threading.Tasks.Task<EdaPublishResult> PublishInternal(string sessionId, string userId, EdaPublishData publishData)
+        private async Task<EdaPublishResult> PublishInternal(string sessionId, string userId, EdaPublishData publishData)
         {
             InitializeWorkDirectory();
             await StartProjectExport(sessionId, userId, publishData);
@@ -104,9 +104,9 @@ namespace Workflow.EDA
             Directory.CreateDirectory(workDirectory);
         }
 
-        private async System.Threading.Tasks.Task StartProjectExport(string sessionId,
-                                                                     string userId,
-                                                                     EdaPublishData publishData)
+        private async Task StartProjectExport(string sessionId,
+                                              string userId,
+                                              EdaPublishData publishData)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace Workflow.EDA
             }
         }
 
-        private async System.Threading.Tasks.Task WaitUntilExportIsFinished(string sessionId, EdaPublishData publishData)
+        private async Task WaitUntilExportIsFinished(string sessionId, EdaPublishData publishData)
         {
             // Retries on thrown errors, on failed polls and on results still not completed.
             var retryPolicy = Policy.Handle<Exception>().OrResult<EisResult<PollStatusResponse>>(result => !result.Success || !result.Data.IsCompleted);
@@ -174,7 +174,7 @@ namespace Workflow.EDA
             File.Move(Path.Combine(workDirectory, "save.xml"), saveFile);
         }
 
-        private async System.Threading.Tasks.Task DownloadProject(string sessionId, EdaPublishData publishData)
+        private async Task DownloadProject(string sessionId, EdaPublishData publishData)
         {
             try
             {
@@ -190,7 +190,7 @@ namespace Workflow.EDA
             }
         }
 
-        private async System.Threading.Tasks.Task SaveResults(string sessionId, EdaPublishData publishData)
+        private async Task SaveResults(string sessionId, EdaPublishData publishData)
         {
             try
             {
